@@ -1,0 +1,15 @@
+namespace PrireLin.Net.Sockets
+{
+    public enum SocketState
+    {
+        /// <summary>
+        /// The values are explicit, so they can be stored or compared as integers; keep them
+        /// unchanged when reordering.
+        /// </summary>
+        Closed      = 0,
+        Closing     = 1,
+        Connected   = 2,
+        Connecting  = 3,
+        Listening   = 4
+    }
+}
