@@ -59,8 +59,7 @@ public class JZLog
 
     public static void LogError(object message, UnityEngine.Object context)
     {
-        // A null context throws here before anything is logged.
-        PushLog(context.ToString() + " - " + message);
+        PushLog(context + " - " + message);
         if (Debug.isDebugBuild)
         {
             Debug.LogError(message, context);
@@ -77,7 +76,7 @@ public class JZLog
 
     public static void LogException(Exception exception, UnityEngine.Object context)
     {
-        PushLog(context.ToString() + " - " + exception.ToString());
+        PushLog(context + " - " + exception.ToString());
         if (Debug.isDebugBuild)
         {
             Debug.LogException(exception, context);
@@ -93,11 +92,9 @@ public class JZLog
     #region push to server
     public static void PushLog(object message)
     {
-        // Nothing is sent until InitPushLog sets a nonzero code; once it is set, a null message
-        // throws.
         if (_logPtCode != 0)
         {
-            var msg = message.ToString();
+            var msg = Convert.ToString(message);
             if (msg.Length > MAXCHARCOUNTEACHLOG)
             {
                 // Trimming happens before the repeat check, so messages sharing their first 250
