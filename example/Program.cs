@@ -1,5 +1,5 @@
-// The start: it plays the engine's part, which loads the game's scripts, creates their scene
-// components and ends each frame, and connects to the stand-in game server as the game's start-up does.
+// The start: it plays the engine's part, which loads the game's scripts and creates their scene
+// components, and connects to the stand-in game server as the game's start-up does.
 using PrireLin.Managers;
 using PrireLin.Utilities;
 using UnityEngine;
@@ -27,6 +27,5 @@ class Program
             JZLog.LogError(arg);
         }
         new GameObject().AddComponent<ExampleScene>();
-        UnityEngine.Object.EndFrame();
     }
 }

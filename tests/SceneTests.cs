@@ -16,7 +16,7 @@ public class SceneTests
     }
 
     [Fact]
-    public void NewSceneBecomesInstanceAndOldOneGoesAtFrameEnd()
+    public void NewSceneBecomesInstanceAfterOldOneGoes()
     {
         var events = new List<string>();
         Scene.OnSceneLoaded = () => events.Add("loaded, layers built: " + ((TestScene)Scene.instance).layersBuilt);
@@ -26,9 +26,6 @@ public class SceneTests
         Assert.Same(first, Scene.instance);
         var second = new GameObject().AddComponent<TestScene>();
         Assert.Same(second, Scene.instance);
-        Assert.Equal(new[] { "loaded, layers built: True", "loaded, layers built: True" }, events);
-
-        UnityEngine.Object.EndFrame();
-        Assert.Equal(new[] { "loaded, layers built: True", "loaded, layers built: True", "destroyed" }, events);
+        Assert.Equal(new[] { "loaded, layers built: True", "destroyed", "loaded, layers built: True" }, events);
     }
 }

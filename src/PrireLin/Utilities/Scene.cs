@@ -32,10 +32,9 @@ namespace PrireLin.Utilities
         {
             if (_instance != null)
             {
-                // Destroy on a component removes only that Scene component and is deferred to the
-                // end of the frame, so the old scene's OnSceneDestroy fires after this scene's
-                // OnSceneLoaded.
-                GameObject.Destroy(_instance);
+                // The whole old scene object goes now, so its OnSceneDestroy fires before this
+                // scene's OnSceneLoaded.
+                GameObject.DestroyImmediate(_instance.gameObject);
             }
             _instance = this;
             // Layers are built before OnSceneLoaded so listeners can rely on them.
