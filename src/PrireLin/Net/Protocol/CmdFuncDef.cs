@@ -7,6 +7,6 @@ namespace PrireLin.Net.Protocol
     /// </summary>
     public delegate void CmdHandler(int code);
 
-    public delegate void PtAction(System.Int32 errCode);
+    public delegate void PtAction(int errCode);
 
 }
