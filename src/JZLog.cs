@@ -97,15 +97,15 @@ public class JZLog
             var msg = Convert.ToString(message);
             if (msg.Length > MAXCHARCOUNTEACHLOG)
             {
-                // Trimming happens before the repeat check, so messages sharing their first 250
-                // characters count as one.
+                // Trimming happens before the repeat check, so messages sharing their first
+                // MAXCHARCOUNTEACHLOG characters count as one.
                 msg = msg.Substring(0, MAXCHARCOUNTEACHLOG);
             }
             if (!_pushLogs.Contains(msg))
             {
                 _pushLogs.Add(msg);
-                // Only the last CACHELOGCOUNT distinct messages are remembered; with 5, a message
-                // comes back after five newer ones.
+                // Only the last CACHELOGCOUNT distinct messages are remembered, so a message
+                // comes back after CACHELOGCOUNT newer ones.
                 if (_pushLogs.Count > CACHELOGCOUNT)
                 {
                     _pushLogs.RemoveAt(0);
